@@ -4,6 +4,8 @@ using Android.Content;
 using Android.Net;
 using Android.Content.PM;
 
+[assembly: Xamarin.Forms.Dependency(typeof(OilBirdOracle.Droid.GeoLaunchAndroid))]
+
 namespace OilBirdOracle.Droid
 {
     class GeoLaunchAndroid : IGeoLaunch

@@ -1,6 +1,6 @@
-// Stand-in for Android and Xamarin.Forms' Android platform, which need a device: just the
-// members that src/ uses, so that the app runs as a plain .NET program.
+// Stand-in for Android and Xamarin.Forms' Android platform, which need a device.
 using System;
+using System.Linq;
 using System.Reflection;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -35,12 +35,20 @@ namespace Android.Content
     {
         public void StartActivity(Intent intent)
         {
+            var installed = (Environment.GetEnvironmentVariable("ANDROID_PACKAGES") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries);
+            if (installed.Length == 0 || intent.Package != null && !installed.Contains(intent.Package))
+            {
+                throw new InvalidOperationException();
+            }
+            Console.WriteLine($"START act={intent.Action} dat={intent.Data} pkg={intent.Package}");
         }
     }
 
     public class Intent
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public string Action, Package;
+        public Net.Uri Data;
 
         public Intent()
         {
@@ -48,10 +56,13 @@ namespace Android.Content
 
         public Intent(string action, Net.Uri data)
         {
+            Action = action;
+            Data = data;
         }
 
         public void SetPackage(string package)
         {
+            Package = package;
         }
     }
 }
@@ -70,7 +81,11 @@ namespace Android.Net
 {
     public class Uri
     {
-        public static Uri Parse(string text) => new Uri();
+        string text;
+
+        public static Uri Parse(string text) => new Uri { text = text };
+
+        public override string ToString() => text;
     }
 }
 
@@ -99,11 +114,11 @@ namespace Android.Widget
 
     public class Toast
     {
-        public static Toast MakeText(Content.Context context, string text, ToastLength duration) => new Toast();
+        string text;
 
-        public void Show()
-        {
-        }
+        public static Toast MakeText(Content.Context context, string text, ToastLength duration) => new Toast { text = text };
+
+        public void Show() => Console.WriteLine("TOAST " + text);
     }
 }
 
@@ -111,9 +126,9 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static global::Android.Content.Context Context { get; private set; }
+        public static Android.Content.Context Context { get; private set; }
 
-        public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
+        public static void Init(Android.Content.Context activity, Android.OS.Bundle bundle)
         {
             Context = activity;
             Device.PlatformServices = DispatchProxy.Create<IPlatformServices, PlatformServices>();
@@ -141,7 +156,19 @@ namespace Xamarin.Forms.Platform.Android
 
         public void LoadApplication(Application application)
         {
-            Console.WriteLine(application.MainPage);
+            var entries = application.MainPage.Descendants().OfType<Entry>().ToList();
+            while (true)
+            {
+                foreach (var entry in entries)
+                {
+                    Console.Write(entry.Placeholder + ": ");
+                    if ((entry.Text = Console.ReadLine()) == null)
+                    {
+                        return;
+                    }
+                    entry.SendCompleted();
+                }
+            }
         }
     }
 }
