@@ -59,7 +59,7 @@ namespace OilBirdOracle.Droid
         public Intent toGMapsIntent(string latitude, string longitude, string name)
         {
             // The name in parentheses is shown as the pin label.
-            var geoUri = Android.Net.Uri.Parse("https://maps.google.com/maps?q=" + latitude + "," + longitude + "(" + name + ")");
+            var geoUri = Android.Net.Uri.Parse("https://maps.google.com/maps?q=" + latitude + "," + longitude + "(" + System.Net.WebUtility.UrlEncode(name) + ")");
             var mapIntent = new Intent(Intent.ActionView, geoUri);
             // Restricted to the Google Maps app, so without it the toast shows instead of a
             // browser.

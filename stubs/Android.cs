@@ -108,8 +108,7 @@ namespace Android.Widget
 {
     public enum ToastLength
     {
-        Short,
-        Long
+        Short
     }
 
     public class Toast
